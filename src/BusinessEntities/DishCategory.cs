@@ -1,0 +1,7 @@
+namespace BusinessEntities
+{
+    public class DishCategory
+    {
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace BusinessEntities
+{
+    public class DishConfigOption
+    {
+        public Option Option { get; set; }
+        public DishConfig DishConfig { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace BusinessEntities
+{
+    public class RouteSet
+    {
+        public List<Route> Routes { get; set; }
+    }
+}

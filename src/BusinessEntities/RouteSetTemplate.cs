@@ -1,0 +1,7 @@
+namespace BusinessEntities
+{
+    public class RouteSetTemplate : RouteSet
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DataAccessLayer.Entities
+{
+    public class DishCategoryEntity
+    {
+        public string Description { get; set; }
+    }
+}
