@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using AutoMapper;
 using BusinessEntities;
-using DataAccessLayer;
 using Xunit;
 
 namespace TestData.Tests
@@ -86,7 +84,7 @@ namespace TestData.Tests
         [Fact]
         public void MappingProfile_ConfigurationIsValid()
         {
-            new MapperConfiguration(cfg => cfg.AddProfile<MappingProfile>()).AssertConfigurationIsValid();
+            TestMapper.Mapper.ConfigurationProvider.AssertConfigurationIsValid();
         }
     }
 }
