@@ -33,12 +33,12 @@ namespace TestData
             // A new CustomerPositionTestData on each call means every RouteTestData has its own
             // stops and customers.
             var customerPositions = new CustomerPositionTestData(_mapper);
-            var customerAnna = customerPositions.CustomerPositionDictionary["WestMax"];
-            customerAnna.Route = RouteTemplateDictionary["West"];
-            RouteTemplateDictionary["West"].CustomerPositions = new List<CustomerPosition>() { customerAnna };
-            var customerSimon = customerPositions.CustomerPositionDictionary["SouthNico"];
-            customerSimon.Route = RouteTemplateDictionary["South"];
-            RouteTemplateDictionary["South"].CustomerPositions = new List<CustomerPosition>() { customerSimon };
+            var westMaxPosition = customerPositions.CustomerPositionDictionary["WestMax"];
+            westMaxPosition.Route = RouteTemplateDictionary["West"];
+            RouteTemplateDictionary["West"].CustomerPositions = new List<CustomerPosition>() { westMaxPosition };
+            var southNicoPosition = customerPositions.CustomerPositionDictionary["SouthNico"];
+            southNicoPosition.Route = RouteTemplateDictionary["South"];
+            RouteTemplateDictionary["South"].CustomerPositions = new List<CustomerPosition>() { southNicoPosition };
         }
 
         /// <summary>
