@@ -55,13 +55,13 @@ namespace TestData
             var isActive = random.Next() % 3 == 0;
 
             var result = new List<ActiveTime>();
-            var bios = new DateTime(2020, 1, 1);
+            var startDate = new DateTime(2020, 1, 1);
 
             for (int i = 0; i < count; i++)
             {
                 var activeTime = new ActiveTime()
                 {
-                    EntryDate = bios + TimeSpan.FromDays(i * 100)
+                    EntryDate = startDate + TimeSpan.FromDays(i * 100)
                 };
                 activeTime.ExitDate = activeTime.EntryDate + TimeSpan.FromDays(random.Next(1, 90));
                 result.Add(activeTime);
@@ -98,7 +98,7 @@ namespace TestData
             var result = "";
             for (int i = 0; i < count; i++)
             {
-                result += ((char)random.Next(65, 90)).ToString();
+                result += (char)random.Next('A', 'Z');
             }
 
             return result;
