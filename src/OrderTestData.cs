@@ -40,15 +40,15 @@ namespace TestData
 
         private void AssignCustomersToOrders(IMapper mapper)
         {
-            CustomerTestData c = new(mapper);
-            OrderDictionary["Max Default Mo"].Customer = c.CustomerDictionary["Max"];
-            OrderDictionary["Max Default Di"].Customer = c.CustomerDictionary["Max"];
-            OrderDictionary["Max Default Mi"].Customer = c.CustomerDictionary["Max"];
-            OrderDictionary["Max Default Do"].Customer = c.CustomerDictionary["Max"];
-            OrderDictionary["Max Default Fr"].Customer = c.CustomerDictionary["Max"];
-            OrderDictionary["Max Default Sa"].Customer = c.CustomerDictionary["Max"];
-            OrderDictionary["Max Special Mo"].Customer = c.CustomerDictionary["Max"];
-            OrderDictionary["Nico Special Mo"].Customer = c.CustomerDictionary["Nico"];
+            CustomerTestData customerTestData = new(mapper);
+            OrderDictionary["Max Default Mo"].Customer = customerTestData.CustomerDictionary["Max"];
+            OrderDictionary["Max Default Di"].Customer = customerTestData.CustomerDictionary["Max"];
+            OrderDictionary["Max Default Mi"].Customer = customerTestData.CustomerDictionary["Max"];
+            OrderDictionary["Max Default Do"].Customer = customerTestData.CustomerDictionary["Max"];
+            OrderDictionary["Max Default Fr"].Customer = customerTestData.CustomerDictionary["Max"];
+            OrderDictionary["Max Default Sa"].Customer = customerTestData.CustomerDictionary["Max"];
+            OrderDictionary["Max Special Mo"].Customer = customerTestData.CustomerDictionary["Max"];
+            OrderDictionary["Nico Special Mo"].Customer = customerTestData.CustomerDictionary["Nico"];
         }
 
         /// <summary>
