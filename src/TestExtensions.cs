@@ -7,9 +7,9 @@ namespace TestData
         /// <summary>
         /// Shallow copy: the list is new but its elements are the same instances.
         /// </summary>
-        public static List<T> GetCopy<T>(this List<T> dishConfigs)
+        public static List<T> GetCopy<T>(this List<T> list)
         {
-            return new List<T>(dishConfigs);
+            return new List<T>(list);
         }
     }
 }
