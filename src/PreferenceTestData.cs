@@ -40,7 +40,7 @@ namespace TestData
         };
         /// <summary>
         /// Each permission is a join object between one dish and one preference; the key names the
-        /// pair it is wired to in AssignMenusAndPermissionsToPermissions.
+        /// pair it is wired to in AssignDishesAndPreferencesToPermissions.
         /// </summary>
         public Dictionary<string, DishPreferencePermission> PermissionDictionary { get; set; } = new()
         {
@@ -58,7 +58,7 @@ namespace TestData
             _dishTestData = new DishTestData(mapper);
             // Permissions get their dish and preference first, so the lists attached to dishes in
             // the next step already point both ways.
-            AssignMenusAndPermissionsToPermissions();
+            AssignDishesAndPreferencesToPermissions();
             AssignPreferencesToDishes();
         }
         private DishTestData _dishTestData;
@@ -69,7 +69,7 @@ namespace TestData
         public List<Dish> Dishes => _dishTestData.Dishes;
         public List<DishEntity> DishEntities => _dishTestData.DishEntities;
 
-        private void AssignMenusAndPermissionsToPermissions()
+        private void AssignDishesAndPreferencesToPermissions()
         {
             PermissionDictionary["Menu A <-> Grösse"].Dish = DishDictionary["Menu A"];
             PermissionDictionary["Menu A <-> Grösse"].Preference = PreferenceDictionary["Grösse"];
