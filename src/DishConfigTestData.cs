@@ -61,7 +61,7 @@ namespace TestData
             AssignOptionsToDishConfigOptions();
             AssignDishConfigOptionsToDishConfigs();
             AssignDishToDishConfigs();
-            AssignDishConfigsToOrders();
+            AssignOrdersToDishConfigs();
         }
 
         public List<DishConfig> DishConfigs => DishConfigDictionary.Values.ToList();
@@ -171,7 +171,7 @@ namespace TestData
         /// <summary>
         /// Each config is tied to one order key from OrderTestData; these keys must exist there.
         /// </summary>
-        private void AssignDishConfigsToOrders()
+        private void AssignOrdersToDishConfigs()
         {
             DishConfigDictionary["Max <-> Menu A <-> (Gross, Nein, Typ I)"].Order = OrderDictionary["Max Default Mo"];
             DishConfigDictionary["Max <-> Menu B <-> (Klein, Nein)"].Order = OrderDictionary["Max Default Di"];
