@@ -30,8 +30,8 @@ namespace TestData
         /// </summary>
         private void AssignRoutes()
         {
-            var routeTemplates = new RouteTestData(_mapper);
-            DeliveryRouteSetDictionary["20.2.2020"].Routes = routeTemplates.RouteTemplates;
+            var routeTestData = new RouteTestData(_mapper);
+            DeliveryRouteSetDictionary["20.2.2020"].Routes = routeTestData.RouteTemplates;
             DeliveryRouteSetDictionary["20.2.2020"].Routes.ForEach(r =>
                 r.RouteSet = DeliveryRouteSetDictionary["20.2.2020"]);
         }

@@ -29,8 +29,8 @@ namespace TestData
         /// </summary>
         private void AssignRoutes()
         {
-            var routeTemplates = new RouteTestData(_mapper);
-            RouteSetTemplateDictionary["Normal"].Routes = routeTemplates.RouteTemplates;
+            var routeTestData = new RouteTestData(_mapper);
+            RouteSetTemplateDictionary["Normal"].Routes = routeTestData.RouteTemplates;
             // Sets the back reference from each route to this set, after the list is assigned.
             RouteSetTemplateDictionary["Normal"].Routes.ForEach(r => r.RouteSet = RouteSetTemplateDictionary["Normal"]);
         }
